@@ -1,0 +1,10 @@
+namespace AlbeTo
+{
+    class KMController
+    {
+        public void quitApp()
+        {
+
+        }
+    }
+}

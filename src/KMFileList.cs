@@ -1,0 +1,241 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using System.IO;
+
+namespace AlbeTo
+{
+    /// <summary>
+    /// Holds the files loaded from one folder plus the pattern, series and season used to rename
+    /// them.
+    /// </summary>
+    internal class KMFileList
+    {
+        //attributes
+        public List<KMFile> kmFiles = new List<KMFile>();
+        public string renamePattern = "";
+        public string seriesName = "";
+        public string seasonNumber = "";
+
+        public string renameToPath = "";
+
+        public TVDBAPI tVDBAPI = new TVDBAPI();
+
+        public bool usePlexFolderStructure = false;
+
+        //Meths
+        public void PopulateListView(ListView lView)
+        {
+            lView.Items.Clear();
+            int counter = 0;
+            foreach (KMFile file in kmFiles)
+            {
+                lView.Items.Add(file.fileName);
+                
+                // Files with no computed name get only the original-name column.
+                if (file.renamedFilename != "")
+                {
+                    lView.Items[counter].SubItems.Add(file.renamedFilename);
+                }
+               
+                counter++;
+            }
+            lView.AutoResizeColumns(ColumnHeaderAutoResizeStyle.ColumnContent);
+            lView.AutoResizeColumns(ColumnHeaderAutoResizeStyle.HeaderSize);
+        }
+
+        public void PopulateListView(ListView lView, TVDBEpisodeList tVDBEpisodeList)
+        {
+            
+        }
+
+        /// <summary>
+        /// filters is '|'-separated, e.g. "*.mkv|*.avi" runs one GetFiles per pattern and appends
+        /// each result, so a file matching two patterns is listed twice.
+        /// </summary>
+        public void populateFromDisk(string path, string filters)
+        {
+            //clear the rest of the list
+            kmFiles.Clear();
+
+            try
+            {
+                //create new files
+                string[] filtersArray = filters.Split('|');
+                
+                foreach (string filter in filtersArray)
+                {
+                    // On a missing folder this returns while the list is still empty, because the
+                    // check runs before the first pattern adds anything.
+                    if (Directory.Exists(path))
+                    {
+                        foreach (string sFile in Directory.GetFiles(path, filter))
+                        {
+                            kmFiles.Add(new KMFile(sFile));
+                        }
+                    }
+                    else
+                    {
+                        MessageBox.Show("Please select a valid folder to load");
+                        return;
+                    }
+                }
+            }
+            catch
+            {
+                MessageBox.Show("There's an error here");
+            }
+        }
+
+        /// <summary>
+        /// Renames in two passes so a new name never collides with another file's old name: pass
+        /// one adds the counter as a prefix, pass two removes it. Every file is moved into
+        /// renameToPath.
+        /// </summary>
+        public void renamefiles(int startNumber, ToolStripProgressBar progress)
+        {
+			double kmFilesCount = kmFiles.Count;
+			foreach (KMFile fi in kmFiles)
+            {
+                // Every path is checked before anything moves, so one missing file stops the batch
+                // with nothing renamed.
+                if (File.Exists(fi.fileFullPath) == false)
+                {
+                    MessageBox.Show("The File " + fi.fileFullPath + " does not exist");
+                    return;
+                }
+            }
+            // Both passes must produce the same counters and names, so the counter is reset after
+            // each pass, e.g. startNumber 1 gives episodes 01, 02, and so on.
+            int counter = startNumber-1;
+            
+            //for loop that runs once to assign a unique tag then again to rename the thing
+			for (int i = 1; i <= 2; i++)
+			{
+				foreach (KMFile kmFi in kmFiles) {
+					counter++;
+					string episodeNum = padNumber(counter);
+					string renamedFileNameNoExt = getRenamedFileName(renamePattern, episodeNum, kmFi);
+
+					// This keeps the name before the characters below are replaced.
+					kmFi.renamedFilename = renamedFileNameNoExt;
+                    string sourcePath = "";
+                    string targetPath = "";
+                    sourcePath = kmFi.fileFullPath;
+
+                    // Replaces characters Windows rejects in file names: ':' becomes ',' and '?'
+                    // is dropped.
+                    renamedFileNameNoExt = renamedFileNameNoExt.Replace("<", " ");
+					renamedFileNameNoExt = renamedFileNameNoExt.Replace(">", " ");
+					renamedFileNameNoExt = renamedFileNameNoExt.Replace(":", ",");
+					renamedFileNameNoExt = renamedFileNameNoExt.Replace("\"", " ");
+					renamedFileNameNoExt = renamedFileNameNoExt.Replace("/", " ");
+					renamedFileNameNoExt = renamedFileNameNoExt.Replace("\\", " ");
+					renamedFileNameNoExt = renamedFileNameNoExt.Replace("|", " ");
+					renamedFileNameNoExt = renamedFileNameNoExt.Replace("?", "");
+					renamedFileNameNoExt = renamedFileNameNoExt.Replace("*", " ");
+					//first run is uniquecode first
+					if (i == 1)
+					{
+						// E.g. counter 3 and "Show S01E03.mkv" give "3Show S01E03.mkv".
+						targetPath = renameToPath + "\\" + counter + renamedFileNameNoExt;
+					}
+                    else
+                    {
+                        sourcePath = renameToPath + "\\" + counter + renamedFileNameNoExt;
+                        targetPath = renameToPath + "\\" + renamedFileNameNoExt;
+
+                    }
+					//check for division by 0.
+					if (counter > 0 && kmFilesCount > 0)
+					{
+                        // Counter over file count, e.g. 3 of 4 gives 75; with startNumber above 1
+                        // it passes 100 and the bar stops updating.
+                        int value = (counter * 100) / Convert.ToInt32(kmFilesCount);
+                        if (value <= 100)
+                        {
+                            progress.ProgressBar.Value = value;
+                        }
+                    }
+                    else
+					{ 
+						progress.ProgressBar.Value = 0;
+					}
+
+					//actually move the file now
+					File.Move(sourcePath, targetPath);
+
+				}
+				counter = startNumber-1;
+            }
+			MessageBox.Show("Finished Renaming Files");
+			// Emptied because the stored paths no longer exist after the move.
+			kmFiles.Clear();
+			progress.ProgressBar.Value = 0;
+		}
+
+        /// <summary>
+        /// Pads to two digits only, e.g. 5 gives "05" and 123 gives "123".
+        /// </summary>
+        public string padNumber(int counter)
+        {
+            string episodeNumber;
+            if (counter < 10)
+            {
+                episodeNumber = "0" + counter;
+            }
+            else
+            {
+                episodeNumber = counter.ToString();
+            }
+            return episodeNumber;
+        }
+
+        /// <summary>
+        /// Tokens are /n series, /s season, /e episode, /t title, replaced in that order, so a
+        /// series name containing "/e" is itself replaced; the lowercased extension is appended.
+        /// </summary>
+        public string getRenamedFileName(string renamePattern, string episodeNumber, KMFile kmFile)
+        {
+            kmFile.episodeNumber = episodeNumber;
+            string serNum = this.seriesName;
+            string SeasNum = this.seasonNumber;
+
+            if (tVDBAPI.episodeList.episodes.Count > 0)
+            {
+                foreach (TVDBEpisode ep in tVDBAPI.episodeList.episodes)
+                {
+                    // Season and episode text must parse as Int16, or this throws. With no match,
+                    // kmFile keeps its earlier episodeName.
+                    if ((Convert.ToInt16(seasonNumber) == Convert.ToInt16(ep.seasonNumber)) &&
+                        (Convert.ToInt16(kmFile.episodeNumber)) == Convert.ToInt16(ep.episodeNumber))
+                    {
+                        kmFile.episodeName = ep.episodeName;
+                        break;
+                    }
+                }
+            }
+
+            string episodeName = kmFile.episodeName;
+            string fullRenamePattern = "";
+            fullRenamePattern = renamePattern;
+            fullRenamePattern = fullRenamePattern.Replace("/n", serNum);
+            fullRenamePattern = fullRenamePattern.Replace("/s", SeasNum);
+            fullRenamePattern = fullRenamePattern.Replace("/e", episodeNumber);
+            fullRenamePattern = fullRenamePattern.Replace("/t", episodeName);
+            fullRenamePattern = fullRenamePattern + kmFile.fileExtension.ToLower();
+            kmFile.renamedFilename = fullRenamePattern;
+            return fullRenamePattern;
+        }
+
+        /// <summary>
+        /// Leaves kmFiles and the series search results in place.
+        /// </summary>
+        public void clearLists()
+        {
+            this.tVDBAPI.episodeList.episodes.Clear();
+            this.seriesName = "";
+            this.seasonNumber = "";
+        }
+    }
+}
