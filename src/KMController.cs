@@ -1,10 +1,12 @@
+using System.Windows.Forms;
+
 namespace AlbeTo
 {
     class KMController
     {
         public void quitApp()
         {
-
+            Application.Exit();
         }
     }
 }

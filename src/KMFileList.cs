@@ -46,7 +46,17 @@ namespace AlbeTo
 
         public void PopulateListView(ListView lView, TVDBEpisodeList tVDBEpisodeList)
         {
-            
+            lView.Items.Clear();
+            lView.Columns.Clear();
+            lView.Columns.Add("Season");
+            lView.Columns.Add("Episode");
+            lView.Columns.Add("Episode Name");
+            foreach (TVDBEpisode ep in tVDBEpisodeList.episodes)
+            {
+                ListViewItem lvi = new ListViewItem(new string[]{ep.seasonNumber, ep.episodeNumber, ep.episodeName});
+                lView.Items.Add(lvi);
+            }
+            lView.AutoResizeColumns(ColumnHeaderAutoResizeStyle.HeaderSize);
         }
 
         /// <summary>
