@@ -159,9 +159,8 @@ namespace AlbeTo
 					//check for division by 0.
 					if (counter > 0 && kmFilesCount > 0)
 					{
-                        // Counter over file count, e.g. 3 of 4 gives 75; with startNumber above 1
-                        // it passes 100 and the bar stops updating.
-                        int value = (counter * 100) / Convert.ToInt32(kmFilesCount);
+                        // Files done over file count, e.g. 3 of 4 gives 75, whatever startNumber is.
+                        int value = ((counter - startNumber + 1) * 100) / Convert.ToInt32(kmFilesCount);
                         if (value <= 100)
                         {
                             progress.ProgressBar.Value = value;
@@ -208,6 +207,7 @@ namespace AlbeTo
         public string getRenamedFileName(string renamePattern, string episodeNumber, KMFile kmFile)
         {
             kmFile.episodeNumber = episodeNumber;
+            kmFile.episodeName = "";
             string serNum = this.seriesName;
             string SeasNum = this.seasonNumber;
 
@@ -216,7 +216,7 @@ namespace AlbeTo
                 foreach (TVDBEpisode ep in tVDBAPI.episodeList.episodes)
                 {
                     // Season and episode text must parse as Int16, or this throws. With no match,
-                    // kmFile keeps its earlier episodeName.
+                    // kmFile gets no title.
                     if ((Convert.ToInt16(seasonNumber) == Convert.ToInt16(ep.seasonNumber)) &&
                         (Convert.ToInt16(kmFile.episodeNumber)) == Convert.ToInt16(ep.episodeNumber))
                     {

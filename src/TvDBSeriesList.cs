@@ -8,12 +8,12 @@ namespace AlbeTo
         public List<TVDBSeries> tvDBSeries = new List<TVDBSeries>();
 
         /// <summary>
-        /// Columns are added on every call without clearing, so repeated calls on one ListView add
-        /// extra headers.
+        /// Columns are cleared with the items, so repeated calls on one ListView keep three headers.
         /// </summary>
         public void populateListView(ListView lView)
         {
             lView.Items.Clear();
+            lView.Columns.Clear();
             lView.Columns.Add("Series ID");
             lView.Columns.Add("Series Name");
             lView.Columns.Add("First Aired");

@@ -68,6 +68,7 @@ namespace AlbeTo.Tests
             tVDBAPI.seriesList = tVDBAPI.populateSerieslist(tVDBAPI.searchSeriesName("nothing like it"));
             tVDBAPI.seriesList.populateListView(listView);
             Assert.Empty(listView.Items);
+            Assert.Equal(3, listView.Columns.Count);
         }
 
         [Fact]
