@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -37,6 +38,20 @@ namespace AlbeTo.Tests
                 timer.Dispose();
             }
             return seen;
+        }
+
+        /// <summary>
+        /// A new folder in the temp folder holding the named files, each file's text its own name.
+        /// </summary>
+        public static string NewFolder(params string[] names)
+        {
+            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(folder);
+            foreach (string name in names)
+            {
+                File.WriteAllText(Path.Combine(folder, name), name);
+            }
+            return folder;
         }
     }
 }

@@ -30,12 +30,7 @@ namespace AlbeTo.Tests
         [Fact]
         public void LoadFolderListsMatchingFilesAndEmptiesOnMissingFolder()
         {
-            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            Directory.CreateDirectory(folder);
-            foreach (string name in new[] { "a.mkv", "b.avi", "c.mp4", "notes.txt" })
-            {
-                File.WriteAllText(Path.Combine(folder, name), "");
-            }
+            string folder = FormsHelper.NewFolder("a.mkv", "b.avi", "c.mp4", "notes.txt");
             KMFileList kmFileList = new KMFileList();
 
             kmFileList.populateFromDisk(folder, "*.mkv|*.avi|*.mp4");

@@ -25,17 +25,6 @@ namespace AlbeTo.Tests
             return kmFileList;
         }
 
-        static string NewFolder(params string[] names)
-        {
-            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            Directory.CreateDirectory(folder);
-            foreach (string name in names)
-            {
-                File.WriteAllText(Path.Combine(folder, name), name);
-            }
-            return folder;
-        }
-
         [Fact]
         public void PreviewFillsTokensAndDropsAStaleTitle()
         {
@@ -64,7 +53,7 @@ namespace AlbeTo.Tests
         {
             KMFileList kmFileList = SeasonOne();
             ToolStripProgressBar progress = new ToolStripProgressBar();
-            string folder = NewFolder("a.mkv", "b.mkv", "c.mkv");
+            string folder = FormsHelper.NewFolder("a.mkv", "b.mkv", "c.mkv");
             kmFileList.populateFromDisk(folder, "*.mkv");
             kmFileList.renameToPath = folder;
             string firstLoaded = kmFileList.kmFiles[0].fileName;
@@ -73,7 +62,7 @@ namespace AlbeTo.Tests
                 Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(n => n));
             Assert.Equal(firstLoaded, File.ReadAllText(Path.Combine(folder, "Harbour Lights S01E01 - Pilot, Part 1.mkv")));
 
-            folder = NewFolder("x.mkv", "y.mkv");
+            folder = FormsHelper.NewFolder("x.mkv", "y.mkv");
             kmFileList.populateFromDisk(folder, "*.mkv");
             kmFileList.renameToPath = folder;
             int progressAtFinish = -1;
@@ -86,7 +75,7 @@ namespace AlbeTo.Tests
             Assert.Equal(new[] { "Harbour Lights S01E03 - The Keeper.mkv", "Harbour Lights S01E04 - Fog.mkv" },
                 Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(n => n));
 
-            folder = NewFolder("p.mkv", "q.mkv");
+            folder = FormsHelper.NewFolder("p.mkv", "q.mkv");
             kmFileList.populateFromDisk(folder, "*.mkv");
             kmFileList.renameToPath = folder;
             File.Delete(Path.Combine(folder, "q.mkv"));
