@@ -91,15 +91,17 @@ namespace AlbeTo
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
-                MessageBox.Show("There's an error here");
+                // Nothing half loaded is left to rename.
+                kmFiles.Clear();
+                MessageBox.Show("There's an error here: " + ex.Message);
             }
         }
 
         /// <summary>
         /// Renames in two passes so a new name never collides with another file's old name: pass
-        /// one adds the counter as a prefix, pass two removes it. Every file is moved into
+        /// one adds the counter as a prefix, pass two removes it. Every file renamed is moved into
         /// renameToPath.
         /// </summary>
         public void renamefiles(int startNumber, ToolStripProgressBar progress)
@@ -118,6 +120,7 @@ namespace AlbeTo
             // Both passes must produce the same counters and names, so the counter is reset after
             // each pass, e.g. startNumber 1 gives episodes 01, 02, and so on.
             int counter = startNumber-1;
+            string notRenamed = "";
             
             //for loop that runs once to assign a unique tag then again to rename the thing
 			for (int i = 1; i <= 2; i++)
@@ -171,13 +174,28 @@ namespace AlbeTo
 						progress.ProgressBar.Value = 0;
 					}
 
-					//actually move the file now
-					File.Move(sourcePath, targetPath);
-
+					//actually move the file now; a file that can't take its new name goes back to its
+					// old one and is named in the closing message
+					try
+					{
+						File.Move(sourcePath, targetPath);
+					}
+					catch (IOException ex)
+					{
+						// In pass two a file whose first move failed is missing and already named.
+						if (i == 1 || File.Exists(sourcePath))
+						{
+							notRenamed += "\n" + kmFi.fileName + ": " + ex.Message;
+						}
+						if (i == 2 && File.Exists(sourcePath) && File.Exists(kmFi.fileFullPath) == false)
+						{
+							File.Move(sourcePath, kmFi.fileFullPath);
+						}
+					}
 				}
 				counter = startNumber-1;
             }
-			MessageBox.Show("Finished Renaming Files");
+			MessageBox.Show(notRenamed == "" ? "Finished Renaming Files" : "Finished Renaming Files, but these were not renamed:" + notRenamed);
 			// Emptied because the stored paths no longer exist after the move.
 			kmFiles.Clear();
 			progress.ProgressBar.Value = 0;

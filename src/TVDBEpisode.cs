@@ -45,6 +45,7 @@ namespace AlbeTo
 			
             StreamReader sr = new StreamReader(File.OpenRead(tempFile));
             string fileAsString = sr.ReadToEnd();
+            sr.Close();
             populateFromXML(fileAsString);
 
         }
@@ -70,6 +71,7 @@ namespace AlbeTo
             {
                 StreamReader sr = new StreamReader(File.OpenRead(xml));
                 xml = sr.ReadToEnd();
+                sr.Close();
             }
             XmlDocument xDoc = new XmlDocument();
             xDoc.XmlResolver = null;

@@ -81,6 +81,16 @@ namespace AlbeTo.Tests
             File.Delete(Path.Combine(folder, "q.mkv"));
             Assert.Single(FormsHelper.Answer(() => kmFileList.renamefiles(1, progress)));
             Assert.Equal(new[] { "p.mkv" }, Directory.GetFiles(folder).Select(Path.GetFileName));
+
+            folder = FormsHelper.NewFolder("d.mkv", "e.mkv");
+            kmFileList.populateFromDisk(folder, "*.mkv");
+            kmFileList.renameToPath = folder;
+            string secondLoaded = kmFileList.kmFiles[1].fileName;
+            File.WriteAllText(Path.Combine(folder, "Harbour Lights S01E02 - Who Goes There.mkv"), "taken");
+            Assert.Single(FormsHelper.Answer(() => kmFileList.renamefiles(1, progress)));
+            Assert.Equal(new[] { secondLoaded, "Harbour Lights S01E01 - Pilot, Part 1.mkv", "Harbour Lights S01E02 - Who Goes There.mkv" },
+                Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(n => n));
+            Assert.Equal("taken", File.ReadAllText(Path.Combine(folder, "Harbour Lights S01E02 - Who Goes There.mkv")));
         }
     }
 }
