@@ -106,7 +106,7 @@ namespace AlbeTo
         /// </summary>
         public void renamefiles(int startNumber, ToolStripProgressBar progress)
         {
-			double kmFilesCount = kmFiles.Count;
+			int kmFilesCount = kmFiles.Count;
 			foreach (KMFile fi in kmFiles)
             {
                 // Every path is checked before anything moves, so one missing file stops the batch
@@ -128,42 +128,41 @@ namespace AlbeTo
 				foreach (KMFile kmFi in kmFiles) {
 					counter++;
 					string episodeNum = padNumber(counter);
-					string renamedFileNameNoExt = getRenamedFileName(renamePattern, episodeNum, kmFi);
+					string newFileName = getRenamedFileName(renamePattern, episodeNum, kmFi);
 
 					// This keeps the name before the characters below are replaced.
-					kmFi.renamedFilename = renamedFileNameNoExt;
-                    string sourcePath = "";
+					kmFi.renamedFilename = newFileName;
+                    string sourcePath = kmFi.fileFullPath;
                     string targetPath = "";
-                    sourcePath = kmFi.fileFullPath;
 
                     // Replaces characters Windows rejects in file names: ':' becomes ',' and '?'
                     // is dropped.
-                    renamedFileNameNoExt = renamedFileNameNoExt.Replace("<", " ");
-					renamedFileNameNoExt = renamedFileNameNoExt.Replace(">", " ");
-					renamedFileNameNoExt = renamedFileNameNoExt.Replace(":", ",");
-					renamedFileNameNoExt = renamedFileNameNoExt.Replace("\"", " ");
-					renamedFileNameNoExt = renamedFileNameNoExt.Replace("/", " ");
-					renamedFileNameNoExt = renamedFileNameNoExt.Replace("\\", " ");
-					renamedFileNameNoExt = renamedFileNameNoExt.Replace("|", " ");
-					renamedFileNameNoExt = renamedFileNameNoExt.Replace("?", "");
-					renamedFileNameNoExt = renamedFileNameNoExt.Replace("*", " ");
+                    newFileName = newFileName.Replace("<", " ");
+					newFileName = newFileName.Replace(">", " ");
+					newFileName = newFileName.Replace(":", ",");
+					newFileName = newFileName.Replace("\"", " ");
+					newFileName = newFileName.Replace("/", " ");
+					newFileName = newFileName.Replace("\\", " ");
+					newFileName = newFileName.Replace("|", " ");
+					newFileName = newFileName.Replace("?", "");
+					newFileName = newFileName.Replace("*", " ");
 					//first run is uniquecode first
 					if (i == 1)
 					{
 						// E.g. counter 3 and "Show S01E03.mkv" give "3Show S01E03.mkv".
-						targetPath = renameToPath + "\\" + counter + renamedFileNameNoExt;
+						targetPath = renameToPath + "\\" + counter + newFileName;
 					}
                     else
                     {
-                        sourcePath = renameToPath + "\\" + counter + renamedFileNameNoExt;
-                        targetPath = renameToPath + "\\" + renamedFileNameNoExt;
+                        sourcePath = renameToPath + "\\" + counter + newFileName;
+                        targetPath = renameToPath + "\\" + newFileName;
 
                     }
 					//check for division by 0.
 					if (counter > 0 && kmFilesCount > 0)
 					{
                         // Files done over file count, e.g. 3 of 4 gives 75, whatever startNumber is.
-                        int value = ((counter - startNumber + 1) * 100) / Convert.ToInt32(kmFilesCount);
+                        int value = ((counter - startNumber + 1) * 100) / kmFilesCount;
                         if (value <= 100)
                         {
                             progress.ProgressBar.Value = value;
@@ -226,9 +225,6 @@ namespace AlbeTo
         {
             kmFile.episodeNumber = episodeNumber;
             kmFile.episodeName = "";
-            string serNum = this.seriesName;
-            string SeasNum = this.seasonNumber;
-
             if (tVDBAPI.episodeList.episodes.Count > 0)
             {
                 foreach (TVDBEpisode ep in tVDBAPI.episodeList.episodes)
@@ -244,13 +240,11 @@ namespace AlbeTo
                 }
             }
 
-            string episodeName = kmFile.episodeName;
-            string fullRenamePattern = "";
-            fullRenamePattern = renamePattern;
-            fullRenamePattern = fullRenamePattern.Replace("/n", serNum);
-            fullRenamePattern = fullRenamePattern.Replace("/s", SeasNum);
+            string fullRenamePattern = renamePattern;
+            fullRenamePattern = fullRenamePattern.Replace("/n", this.seriesName);
+            fullRenamePattern = fullRenamePattern.Replace("/s", this.seasonNumber);
             fullRenamePattern = fullRenamePattern.Replace("/e", episodeNumber);
-            fullRenamePattern = fullRenamePattern.Replace("/t", episodeName);
+            fullRenamePattern = fullRenamePattern.Replace("/t", kmFile.episodeName);
             fullRenamePattern = fullRenamePattern + kmFile.fileExtension.ToLower();
             kmFile.renamedFilename = fullRenamePattern;
             return fullRenamePattern;
