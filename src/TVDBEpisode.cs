@@ -30,20 +30,20 @@ namespace AlbeTo
         public void getEpisodesInfo(string seriesID)
         {
             // Once en.xml is cached, the series is never downloaded again.
-            string tempFolder = TVDBAPI.cacheFolder + "\\" + seriesID;
-            if (Directory.Exists(tempFolder) == false)
+            string seriesCacheFolder = TVDBAPI.cacheFolder + "\\" + seriesID;
+            if (Directory.Exists(seriesCacheFolder) == false)
             {
-                Directory.CreateDirectory(tempFolder);
+                Directory.CreateDirectory(seriesCacheFolder);
             }
-            string tempFile = tempFolder + "\\en.xml";
-            if (File.Exists(tempFile) == false)
+            string cachedXmlFile = seriesCacheFolder + "\\en.xml";
+            if (File.Exists(cachedXmlFile) == false)
             {
                 downloadZipFile(seriesID);
 			    // Extraction throws if any file from the zip already exists in the folder.
-			    ZipFile.ExtractToDirectory(tempFolder + "\\en.zip", tempFolder);
+			    ZipFile.ExtractToDirectory(seriesCacheFolder + "\\en.zip", seriesCacheFolder);
             }
 			
-            StreamReader sr = new StreamReader(File.OpenRead(tempFile));
+            StreamReader sr = new StreamReader(File.OpenRead(cachedXmlFile));
             string fileAsString = sr.ReadToEnd();
             sr.Close();
             populateFromXML(fileAsString);
@@ -52,11 +52,10 @@ namespace AlbeTo
 
         public void downloadZipFile(string seriesID)
         {
-            string targetPath;
-            targetPath = TVDBAPI.tVDBEpisodesURL + seriesID + "/all/en.zip";
+            string zipURL = TVDBAPI.tVDBEpisodesURL + seriesID + "/all/en.zip";
             WebClient Client = new WebClient();
             // The doubled separators resolve to the same folder getEpisodesInfo reads from.
-            Client.DownloadFile(targetPath, TVDBAPI.cacheFolder + "//" + seriesID + "//en.zip");
+            Client.DownloadFile(zipURL, TVDBAPI.cacheFolder + "//" + seriesID + "//en.zip");
         }
 
         /// <summary>
